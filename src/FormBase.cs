@@ -90,8 +90,8 @@ namespace Ralnetra.NexPad
             }
         }
         /// <summary>
-        /// True only when the foreground window is visible, not minimized, maximized, and at least
-        /// as large as the screen this form is on.
+        /// True only when the foreground window is visible, not minimized, maximized, and covers
+        /// the screen this form is on.
         /// </summary>
         protected internal bool IsFullScreenWindowCoverMe
         {
@@ -112,10 +112,9 @@ namespace Ralnetra.NexPad
                 if (!Win32Api.GetWindowRect(ptr, ref r))
                     return false;
                 // Compares against this form's screen, so a maximized window on another monitor
-                // whose size reaches this screen's size also counts.
+                // does not count.
                 Screen scr = Screen.FromControl(this);
-                if (((r.Right - r.Left) >= scr.Bounds.Width) &&
-                   (r.Bottom - r.Top) >= scr.Bounds.Height)
+                if (Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom).Contains(scr.Bounds))
                 {
                     return true;
                 }

@@ -21,26 +21,26 @@ namespace Ralnetra.NexPad
         private static FormJoyDirection instance;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Entry i belongs to the ring sector centred at -i*angle degrees, so the order fixes which
-        /// action each sector reports.
+        /// Entry i belongs to the ring sector centred at -i*angle degrees. GDI+ angles run clockwise
+        /// from the right, so the entries go anticlockwise from Right: Right, UpRight, Up, ...
         /// </summary>
         private static TouchAction[] directionTouchActions =
         {
-            TouchAction.Pad_SlopeDown,
-            TouchAction.Pad_SlopeDownLeft,
-            TouchAction.Pad_Left,
-            TouchAction.Pad_SlopeUpLeft,
-            TouchAction.Pad_Up,
-            TouchAction.Pad_SlopeUpRight,
             TouchAction.Pad_Right,
+            TouchAction.Pad_SlopeUpRight,
+            TouchAction.Pad_Up,
+            TouchAction.Pad_SlopeUpLeft,
+            TouchAction.Pad_Left,
+            TouchAction.Pad_SlopeDownLeft,
+            TouchAction.Pad_SlopeDown,
             TouchAction.Pad_SlopeDownRight
         };
         private static TouchAction[] directionTouchActions4Way =
         {
-            TouchAction.Pad_SlopeDown,
-            TouchAction.Pad_Left,
+            TouchAction.Pad_Right,
             TouchAction.Pad_Up,
-            TouchAction.Pad_Right
+            TouchAction.Pad_Left,
+            TouchAction.Pad_SlopeDown
         };
 
         public static FormJoyDirection Instance
@@ -330,10 +330,13 @@ namespace Ralnetra.NexPad
                     p = Settings.Default.DirectionLocation;
                     break;
             }
+            // A stored size is set at once, so the fallback branch also uses it.
+            if (!s.IsEmpty)
+            {
+                this.Size = s;
+            }
             if (!s.IsEmpty && !p.IsEmpty)
             {
-                // Sets Size at once, so the fallback branch also uses the stored size.
-                this.Size = s;
                 Point newLoc = p;
                 Rectangle r = new Rectangle(newLoc, new Size(Width, Height));
                 return NotifyAdjustFormBounds(r);
