@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +88,13 @@ namespace Ralnetra.NexPad
                 }
             };
             FormSettings.Instance.FormClosing += FormSettings_FormClosing;
+            // Under Mono, Save throws on a Keys setting not read since the last Reload, and the
+            // dialog's bindings do not read again after one: each setting is read as Reload
+            // announces it.
+            Properties.Settings.Default.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
+            {
+                object value = Properties.Settings.Default[e.PropertyName];
+            };
             FormJoyDirection.Instance.Show();
 
             NotifyIcon notifyIcon = new NotifyIcon();
