@@ -21,5 +21,19 @@ namespace Ralnetra.NexPad.Tests
             // The server finds the client's window by its title.
             Assert.NotEqual(IntPtr.Zero, Win32Api.FindWindow(null, "NexPadInvisibleClient"));
         }
+
+        [Fact]
+        public void TheTrayMenuOpensTheSettingsDialog()
+        {
+            Ui.Run(() => Ui.TrayIcon.ContextMenuStrip.Items[0].PerformClick());
+            try
+            {
+                Assert.True(Ui.Get(() => FormSettings.Instance.Visible));
+            }
+            finally
+            {
+                Ui.Run(() => FormSettings.Instance.Hide());
+            }
+        }
     }
 }

@@ -14,6 +14,11 @@ namespace Ralnetra.NexPad.Tests
     /// </summary>
     internal static class Ui
     {
+        /// <summary>
+        /// The tray icon that Program.Start made.
+        /// </summary>
+        public static NotifyIcon TrayIcon;
+
         public static readonly string KeyLog = Path.Combine(Path.GetTempPath(), "nexpad-keys-" + Guid.NewGuid() + ".log");
 
         static Ui()
@@ -21,11 +26,12 @@ namespace Ralnetra.NexPad.Tests
             // Settings are saved per user: each run keeps its own, and key presses go to a file.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "nexpad-" + Guid.NewGuid()));
             Environment.SetEnvironmentVariable("NEXPAD_KEYLOG", KeyLog);
+            NotifyIcon trayIcon = null;
             using (ManualResetEvent ready = new ManualResetEvent(false))
             {
                 Thread thread = new Thread(() =>
                 {
-                    Program.Start();
+                    trayIcon = Program.Start();
                     ready.Set();
                     Application.Run();
                 });
@@ -34,6 +40,7 @@ namespace Ralnetra.NexPad.Tests
                 thread.Start();
                 ready.WaitOne();
             }
+            TrayIcon = trayIcon;
         }
 
         public static void Run(Action action)
