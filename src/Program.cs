@@ -101,12 +101,12 @@ namespace Ralnetra.NexPad
             notifyIcon.Icon = SystemIcons.Application;
             notifyIcon.Text = "NexPad";
             notifyIcon.ContextMenuStrip = new ContextMenuStrip();
-            notifyIcon.ContextMenuStrip.Items.Add("設定(&S)", null, delegate
+            notifyIcon.ContextMenuStrip.Items.Add("設定", null, delegate
             {
                 FormSettings.Instance.Show();
                 FormSettings.Instance.Activate();
             });
-            notifyIcon.ContextMenuStrip.Items.Add("終了(&X)", null, delegate
+            notifyIcon.ContextMenuStrip.Items.Add("終了", null, delegate
             {
                 Application.Exit();
             });
