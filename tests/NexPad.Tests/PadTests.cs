@@ -151,9 +151,12 @@ namespace Ralnetra.NexPad.Tests
         public void TouchingFadesThePadAndLiftingRestoresIt()
         {
             MethodInfo tick = typeof(FormBase).GetMethod("timerFade_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Timer timer = (Timer)typeof(FormBase).GetField("timerFade", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(pad);
             Pad.Down(1, Pad.Ring(90));
             try
             {
+                Assert.True(Ui.Get(() => timer.Enabled));
                 // Repaints under Mono reset the opacity between ticks, so the ticks run here in a row.
                 double faded = Ui.Get(() =>
                 {
@@ -170,6 +173,7 @@ namespace Ralnetra.NexPad.Tests
                 Pad.Up(1);
                 Ui.TakeKeys();
             }
+            Assert.False(Ui.Get(() => timer.Enabled));
             Assert.Equal(0.8, Ui.Get(() => pad.Opacity), 2);
         }
     }
