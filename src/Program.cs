@@ -71,7 +71,7 @@ namespace Ralnetra.NexPad
         /// Creates the client's windows, makes every pad follow the settings dialog, shows the
         /// direction pad and returns the tray icon.
         /// </summary>
-        internal static NotifyIcon Start()
+        private static NotifyIcon Start()
         {
             FormSettings.SettingStateChange += delegate
             {
@@ -89,11 +89,18 @@ namespace Ralnetra.NexPad
             };
             FormSettings.Instance.FormClosing += FormSettings_FormClosing;
             // Under Mono, Save throws on a Keys setting not read since the last Reload, and the
-            // dialog's bindings do not read again after one: each setting is read as Reload
-            // announces it.
+            // dialog's bindings do not read again after one: each setting, and the dialog's
+            // bindings to it, are read as Reload announces it.
             Properties.Settings.Default.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
             {
                 object value = Properties.Settings.Default[e.PropertyName];
+                foreach (Binding binding in FormSettings.Instance.BindingContext[Properties.Settings.Default].Bindings)
+                {
+                    if (binding.BindingMemberInfo.BindingField == e.PropertyName)
+                    {
+                        binding.ReadValue();
+                    }
+                }
             };
             FormJoyDirection.Instance.Show();
 

@@ -193,10 +193,11 @@ int GetWindowRect(void *hwnd, RECT *rect)
         XTranslateCoordinates(display, (Window)hwnd, a.root, 0, 0, &x, &y, &child);
     if (!end_x(previous) || !ok)
         return 0;
-    rect->left = x;
-    rect->top = y;
-    rect->right = x + a.width;
-    rect->bottom = y + a.height;
+    /* The outer rectangle, border included, as user32 gives it. */
+    rect->left = x - a.border_width;
+    rect->top = y - a.border_width;
+    rect->right = x + a.width + a.border_width;
+    rect->bottom = y + a.height + a.border_width;
     return 1;
 }
 

@@ -5,8 +5,8 @@ using System.Runtime.InteropServices;
 namespace Ralnetra.NexPad.Tests
 {
     /// <summary>
-    /// A plain X window marked maximized and given the input focus, as another program's
-    /// full-screen window would be.
+    /// A plain X window with a 1-pixel border, marked maximized and given the input focus, as
+    /// another program's full-screen window would be.
     /// </summary>
     internal sealed class FullScreenWindow : IDisposable
     {
@@ -17,7 +17,7 @@ namespace Ralnetra.NexPad.Tests
         {
             display = XOpenDisplay(IntPtr.Zero);
             window = XCreateSimpleWindow(display, XDefaultRootWindow(display), bounds.X, bounds.Y,
-                (uint)bounds.Width, (uint)bounds.Height, 0, UIntPtr.Zero, UIntPtr.Zero);
+                (uint)bounds.Width, (uint)bounds.Height, 1 /* X's usual border */, UIntPtr.Zero, UIntPtr.Zero);
             IntPtr[] state =
             {
                 XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_VERT", false),

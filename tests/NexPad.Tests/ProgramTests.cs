@@ -25,7 +25,7 @@ namespace Ralnetra.NexPad.Tests
         [Fact]
         public void TheTrayMenuOpensTheSettingsDialog()
         {
-            Ui.Run(() => Ui.TrayIcon.ContextMenuStrip.Items[0].PerformClick());
+            Ui.Run(() => Ui.TrayMenu.Items[0].PerformClick());
             try
             {
                 Assert.True(Ui.Get(() => FormSettings.Instance.Visible));

@@ -64,21 +64,24 @@ namespace Ralnetra.NexPad.Tests
         [Fact]
         public void OkSavesAnEditAndCancelDropsOne()
         {
-            // Each edit is written as the dialog's bindings write it.
+            CheckBox box = Ui.Get(() => Find<CheckBox>("checkBox3"));
             Ui.Run(() =>
             {
                 dialog.Show();
-                Settings.Default.DisableEmergency = true;
+                box.Checked = true;
+                Assert.True(Settings.Default.DisableEmergency);
                 Find<Button>("buttonCancel").PerformClick();
             });
-            // The Reload that Cancel queued has run before this step.
+            // The Reload that Cancel queued has run before this step, and the box no longer shows
+            // the dropped edit.
             Assert.False(Ui.Get(() => Settings.Default.DisableEmergency));
+            Assert.False(Ui.Get(() => box.Checked));
             Assert.False(Ui.Get(() => dialog.Visible));
 
             Ui.Run(() =>
             {
                 dialog.Show();
-                Settings.Default.DisableEmergency = true;
+                box.Checked = true;
                 Find<Button>("buttonOK").PerformClick();
             });
             try
@@ -189,14 +192,6 @@ namespace Ralnetra.NexPad.Tests
                 {
                     Find<Button>("buttonCancel").PerformClick();
                     Find<TabControl>("tabControl").SelectedIndex = 0;
-                });
-                Ui.Run(() =>
-                {
-                    Find<TrackBar>("trackBarOpacity").Value = Settings.Default.FormOpacity;
-                    Find<TrackBar>("trackBarMouseSpeed").Value = Settings.Default.MouseSpeed;
-                    Find<TrackBar>("trackBarTouchPadSensitivity").Value = Settings.Default.MouseSensitivity;
-                    Find<TrackBar>("trackBarDirectionSpace").Value = Settings.Default.DirectionSpace;
-                    Find<TrackBar>("trackBarActionSpace").Value = Settings.Default.ActionSpace;
                 });
             }
         }

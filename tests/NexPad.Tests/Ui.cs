@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,15 +10,15 @@ using System.Xml.Linq;
 namespace Ralnetra.NexPad.Tests
 {
     /// <summary>
-    /// Starts the program's windows once, on one UI thread running the message loop as Main does,
+    /// Starts the program once, its Main on one UI thread running the message loop,
     /// and runs each test step on that thread.
     /// </summary>
     internal static class Ui
     {
         /// <summary>
-        /// The tray icon that Program.Start made.
+        /// The tray icon's menu that the program made.
         /// </summary>
-        public static NotifyIcon TrayIcon;
+        public static ContextMenuStrip TrayMenu;
 
         public static readonly string KeyLog = Path.Combine(Path.GetTempPath(), "nexpad-keys-" + Guid.NewGuid() + ".log");
 
@@ -26,21 +27,31 @@ namespace Ralnetra.NexPad.Tests
             // Settings are saved per user: each run keeps its own, and key presses go to a file.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "nexpad-" + Guid.NewGuid()));
             Environment.SetEnvironmentVariable("NEXPAD_KEYLOG", KeyLog);
-            NotifyIcon trayIcon = null;
             using (ManualResetEvent ready = new ManualResetEvent(false))
             {
+                EventHandler onIdle = null;
+                onIdle = delegate
+                {
+                    Application.Idle -= onIdle;
+                    ready.Set();
+                };
                 Thread thread = new Thread(() =>
                 {
-                    trayIcon = Program.Start();
-                    ready.Set();
-                    Application.Run();
+                    // Main runs as the entry assembly, so the settings use the program's own
+                    // NexPad.exe.config beside it (xunit.runner.json turns shadow copies off), as
+                    // they do when the program starts.
+                    Application.Idle += onIdle;
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(Program).Assembly.Location);
                 });
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 ready.WaitOne();
             }
-            TrayIcon = trayIcon;
+            // Mono lists every tool strip it makes; the tray icon's menu is the one context menu.
+            TrayMenu = Get(() => ((List<WeakReference>)typeof(ToolStripManager)
+                .GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))
+                .Select(reference => reference.Target).OfType<ContextMenuStrip>().Single());
         }
 
         public static void Run(Action action)
