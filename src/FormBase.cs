@@ -272,7 +272,7 @@ namespace Ralnetra.NexPad
 
             if (r.X < scr.Bounds.Left + scr.Bounds.Width / 2)
             {
-                Point p = new Point(r.Left, 0);
+                Point p = new Point(r.Left, scr.Bounds.Top);
                 if (!scr.Bounds.Contains(p))
                 {
                     r.X = scr.Bounds.Left;
@@ -280,7 +280,7 @@ namespace Ralnetra.NexPad
             }
             else
             {
-                Point p = new Point(r.Right, 0);
+                Point p = new Point(r.Right, scr.Bounds.Top);
                 if (!scr.Bounds.Contains(p))
                 {
                     r.X = scr.Bounds.Right - r.Width;
@@ -289,7 +289,7 @@ namespace Ralnetra.NexPad
 
             if (r.Y < scr.Bounds.Top + scr.Bounds.Height / 2)
             {
-                Point p = new Point(0, r.Top);
+                Point p = new Point(scr.Bounds.Left, r.Top);
                 if (!scr.Bounds.Contains(p))
                 {
                     r.Y = scr.Bounds.Top;
@@ -297,7 +297,7 @@ namespace Ralnetra.NexPad
             }
             else
             {
-                Point p = new Point(0, r.Bottom);
+                Point p = new Point(scr.Bounds.Left, r.Bottom);
                 if (!scr.Bounds.Contains(p))
                 {
                     r.Y = scr.Bounds.Bottom - r.Height;

@@ -65,8 +65,8 @@ namespace Ralnetra.NexPad
         {
             // Draws into a bitmap first, then copies it in one step to avoid flicker.
             using (Bitmap bmp = new Bitmap(Width, Height, e.Graphics))
+            using (Graphics gap = Graphics.FromImage(bmp))
             {
-                Graphics gap = Graphics.FromImage(bmp);
                 gap.Clear(BackColor);
                 DrawActionArea(gap, Size);
                 // The base class paints the size grip onto the same bitmap, on top of the pad.
@@ -108,12 +108,15 @@ namespace Ralnetra.NexPad
         {
             Region rg;
             processActionArea(null, graphics, clientSize, out rg);
+            rg.Dispose();
         }
 
         public override TouchAction GetTouchAction(TouchData touchData)
         {
             Region rg;
-            return processActionArea(touchData, null, Size, out rg);
+            TouchAction ta = processActionArea(touchData, null, Size, out rg);
+            rg.Dispose();
+            return ta;
         }
 
         /// <param name="touchData">nullable</param>
@@ -376,6 +379,7 @@ namespace Ralnetra.NexPad
             }
             Region rg;
             TouchAction ta = processActionArea(touchData, null, Size, out rg);
+            rg.Dispose();
             if (ta == TouchAction.None)
             {
                 return false;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -116,13 +117,37 @@ namespace Ralnetra.NexPad.Tests
             Rectangle before = Ui.Get(() => pad.Bounds);
             IntPtr pos = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Win32Api.WINDOWPOS)));
             IntPtr rect = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Win32Api.RECT)));
-            try
+            Func<Rectangle, Rectangle> adjust = proposed =>
             {
-                Win32Api.WINDOWPOS wp = new Win32Api.WINDOWPOS { x = screen.Right - 50, y = -30, cx = 200, cy = 200 };
+                Win32Api.WINDOWPOS wp = new Win32Api.WINDOWPOS { x = proposed.X, y = proposed.Y, cx = proposed.Width, cy = proposed.Height };
                 Marshal.StructureToPtr(wp, pos, false);
                 Ui.Send(pad, Win32Api.WM_WINDOWPOSCHANGING, IntPtr.Zero, pos);
                 wp = (Win32Api.WINDOWPOS)Marshal.PtrToStructure(pos, typeof(Win32Api.WINDOWPOS));
-                Assert.Equal(new Rectangle(screen.Right - 200, 0, 200, 200), new Rectangle(wp.x, wp.y, wp.cx, wp.cy));
+                return new Rectangle(wp.x, wp.y, wp.cx, wp.cy);
+            };
+            try
+            {
+                Assert.Equal(new Rectangle(screen.Right - 200, 0, 200, 200), adjust(new Rectangle(screen.Right - 50, -30, 200, 200)));
+
+                // A second monitor to the right and a third below the primary one, put into the
+                // list of screens Mono keeps, as Xvfb shows one: a pad well inside either stays.
+                FieldInfo all = typeof(Screen).GetField("all_screens", BindingFlags.Static | BindingFlags.NonPublic);
+                object screens = all.GetValue(null);
+                all.SetValue(null, new[] { new Point(0, 0), new Point(screen.Width, 0), new Point(0, screen.Height) }
+                    .Select(origin => (Screen)Activator.CreateInstance(typeof(Screen), BindingFlags.Instance | BindingFlags.NonPublic, null,
+                        new object[] { origin.IsEmpty, "", new Rectangle(origin, screen.Size), new Rectangle(origin, screen.Size) }, null))
+                    .ToArray());
+                try
+                {
+                    Rectangle right = new Rectangle(screen.Width + 100, 100, 200, 200);
+                    Assert.Equal(right, adjust(right));
+                    Rectangle below = new Rectangle(100, screen.Height + 100, 200, 200);
+                    Assert.Equal(below, adjust(below));
+                }
+                finally
+                {
+                    all.SetValue(null, screens);
+                }
 
                 // Mono moves a top-level window once the X server answers, so the pad stands
                 // where the drag reports it before the report comes.
