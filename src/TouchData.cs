@@ -63,15 +63,15 @@ namespace Ralnetra.NexPad
         /// A follow-up sample of the same touch inherits the primary flag, action and owning form
         /// from the first sample, so a drag stays with the form it started on.
         /// </summary>
-        public TouchData(byte id, ushort rawX, ushort rawY, TouchData firatTouchData)
+        public TouchData(byte id, ushort rawX, ushort rawY, TouchData firstTouchData)
         {
             Ticks = DateTime.Now.Ticks;
             Id = id;
-            if (firatTouchData != null)
+            if (firstTouchData != null)
             {
-                IsPrimary = firatTouchData.IsPrimary;
-                TouchAction = firatTouchData.TouchAction;
-                ProcessingForm = firatTouchData.ProcessingForm;
+                IsPrimary = firstTouchData.IsPrimary;
+                TouchAction = firstTouchData.TouchAction;
+                ProcessingForm = firstTouchData.ProcessingForm;
             }
             Rectangle tssize = Program.TouchScreenSize;
 
