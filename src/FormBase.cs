@@ -199,8 +199,8 @@ namespace Ralnetra.NexPad
                 case Win32Api.WM_NCHITTEST:
                     // LParam packs the screen coordinates, x in the low word and y in the high
                     // word.
-                    int ll = m.LParam.ToInt32();
-                    Point p = new Point(Win32Api.LoWord(ll), Win32Api.HiWord(ll));
+                    int lParam = m.LParam.ToInt32();
+                    Point p = new Point(Win32Api.LoWord(lParam), Win32Api.HiWord(lParam));
                     p = PointToClient(p);
                     Size sz = this.Size;
                     // Only the triangle below the diagonal of the bottom-right SIZE_HANDLE square
@@ -308,14 +308,14 @@ namespace Ralnetra.NexPad
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics gap = e.Graphics;
+            Graphics g = e.Graphics;
             if (FormSettings.Instance.SettingState)
             {
                 // The grip square sits one pixel inside the edges, matching AddSizeHandleRegion.
                 int x = this.Width - SIZE_HANDLE - 1;
                 int y = this.Height - SIZE_HANDLE - 1;
                 Rectangle r = new Rectangle(x, y, SIZE_HANDLE, SIZE_HANDLE);
-                gap.FillPolygon(
+                g.FillPolygon(
                     SystemBrushes.Control,
                     new Point[]
                     {
@@ -323,7 +323,7 @@ namespace Ralnetra.NexPad
                         new Point(x, Height - 1),
                         new Point(Width - 1, y)
                     });
-                ControlPaint.DrawSizeGrip(gap, this.BackColor, r);
+                ControlPaint.DrawSizeGrip(g, this.BackColor, r);
             }
             else
             {
@@ -338,18 +338,18 @@ namespace Ralnetra.NexPad
         /// </summary>
         protected void AddSizeHandleRegion(Region region)
         {
-            using (GraphicsPath gap = new GraphicsPath())
+            using (GraphicsPath gp = new GraphicsPath())
             {
                 int x = this.Width - SIZE_HANDLE - 1;
                 int y = this.Height - SIZE_HANDLE - 1;
-                gap.AddPolygon(
+                gp.AddPolygon(
                     new Point[]
                     {
                         new Point(Width - 1, Height - 1),
                         new Point(x, Height - 1),
                         new Point(Width - 1, y)
                     });
-                region.Union(gap);
+                region.Union(gp);
             }
         }
 

@@ -65,12 +65,12 @@ namespace Ralnetra.NexPad
         {
             // Draws into a bitmap first, then copies it in one step to avoid flicker.
             using (Bitmap bmp = new Bitmap(Width, Height, e.Graphics))
-            using (Graphics gap = Graphics.FromImage(bmp))
+            using (Graphics g = Graphics.FromImage(bmp))
             {
-                gap.Clear(BackColor);
-                DrawActionArea(gap, Size);
+                g.Clear(BackColor);
+                DrawActionArea(g, Size);
                 // The base class paints the size grip onto the same bitmap, on top of the pad.
-                base.OnPaint(new PaintEventArgs(gap, e.ClipRectangle));
+                base.OnPaint(new PaintEventArgs(g, e.ClipRectangle));
                 e.Graphics.DrawImage(bmp, Point.Empty);
             }
         }
