@@ -126,10 +126,10 @@ namespace Ralnetra.NexPad
             // Works on a copy of the touches currently down. The drawing steps remove each touch
             // once it lights a part, so one finger highlights at most one part.
             List<TouchData> tds = new List<TouchData>();
-            Dictionary<TouchAction, TouchData> dev = FormInvisibleClient.Instance.CurrentTouchingData;
-            if (dev != null)
+            Dictionary<TouchAction, TouchData> touching = FormInvisibleClient.Instance.CurrentTouchingData;
+            if (touching != null)
             {
-                foreach (TouchData td in dev.Values)
+                foreach (TouchData td in touching.Values)
                 {
                     tds.Add(td);
                 }
@@ -137,7 +137,7 @@ namespace Ralnetra.NexPad
 
             TouchAction hitTouchAction = TouchAction.None;
 
-            int pad_extraSize = Settings.Default.DirectionSpace;
+            int pad_centerSpace = Settings.Default.DirectionSpace;
             Point tp = Point.Empty;
             if (touchData != null)
             {
@@ -147,11 +147,11 @@ namespace Ralnetra.NexPad
             // at (24,49), centred at (98,123). With DirectionSpace 30 the hole is 44x44.
             int pad_baseW = (clientSize.Width - 1) * 3 / 4;
             int pad_baseH = (clientSize.Height - 1) * 3 / 4;
-            int pad_outX = pad_baseW / 2 + (clientSize.Width - 1) / 8;
-            int pad_outY = pad_baseH / 2 + (clientSize.Height - 1) / 4;
+            int pad_centerX = pad_baseW / 2 + (clientSize.Width - 1) / 8;
+            int pad_centerY = pad_baseH / 2 + (clientSize.Height - 1) / 4;
             // DirectionSpace is the centre hole size as a percentage of the ring.
-            int pad_inW = pad_baseW * pad_extraSize / 100;
-            int pad_inH = pad_baseH * pad_extraSize / 100;
+            int pad_inW = pad_baseW * pad_centerSpace / 100;
+            int pad_inH = pad_baseH * pad_centerSpace / 100;
 
             region = new Region();
             region.MakeEmpty();
@@ -173,7 +173,7 @@ namespace Ralnetra.NexPad
                     // figure is one ring segment.
                     gp.AddArc((clientSize.Width - 1) / 8, (clientSize.Height - 1) / 4, pad_baseW, pad_baseH,
                         angle / 2f - i * angle, -angle);
-                    gp.AddArc(pad_outX - pad_inW / 2, pad_outY - pad_inH / 2, pad_inW, pad_inH,
+                    gp.AddArc(pad_centerX - pad_inW / 2, pad_centerY - pad_inH / 2, pad_inW, pad_inH,
                         -(angle / 2f) - i * angle, angle);
                     gp.CloseFigure();
                     region.Union(gp);
@@ -200,9 +200,9 @@ namespace Ralnetra.NexPad
             // x=115 and Select at x=16.
             int trigger_width = (clientSize.Width - 1) / 3;
             int trigger_height = (clientSize.Height - 1) / 4;
-            Rectangle btn_left = new Rectangle(trigger_width * 2 - trigger_width / 4, 0,
+            Rectangle btn_start = new Rectangle(trigger_width * 2 - trigger_width / 4, 0,
                 trigger_width, trigger_height);
-            region.Union(btn_left);
+            region.Union(btn_start);
 
             if (g != null)
             {
@@ -213,7 +213,7 @@ namespace Ralnetra.NexPad
                     {
                         TouchData td2 = tds[i];
                         var p2 = PointToClient(td2.ScreenLocation);
-                        if (btn_left.Contains(p2))
+                        if (btn_start.Contains(p2))
                         {
                             // The touch that presses this button is used up so it lights no other
                             // part.
@@ -223,25 +223,25 @@ namespace Ralnetra.NexPad
                         }
                     }
                 }
-                ControlPaint.DrawButton(g, btn_left, down ? ButtonState.Pushed : ButtonState.Normal);
+                ControlPaint.DrawButton(g, btn_start, down ? ButtonState.Pushed : ButtonState.Normal);
                 if (down)
                 {
                     // Shifts the label to match the pushed look.
-                    btn_left.Offset(2, 2);
+                    btn_start.Offset(2, 2);
                 }
                 ControlPaint.DrawStringDisabled(g, "Start", SystemFonts.SmallCaptionFont,
-                    Control.DefaultForeColor, btn_left, StringFormat.GenericDefault);
+                    Control.DefaultForeColor, btn_start, StringFormat.GenericDefault);
             }
             if (touchData != null && hitTouchAction == TouchAction.None)
             {
-                if (btn_left.Contains(tp))
+                if (btn_start.Contains(tp))
                 {
                     hitTouchAction = TouchAction.BtnPad_Start;
                 }
             }
-            Rectangle btn_right = new Rectangle(trigger_width / 4, 0,
+            Rectangle btn_select = new Rectangle(trigger_width / 4, 0,
                 trigger_width, trigger_height);
-            region.Union(btn_right);
+            region.Union(btn_select);
 
             if (g != null)
             {
@@ -252,7 +252,7 @@ namespace Ralnetra.NexPad
                     {
                         TouchData td2 = tds[i];
                         var p2 = PointToClient(td2.ScreenLocation);
-                        if (btn_right.Contains(p2))
+                        if (btn_select.Contains(p2))
                         {
                             tds.RemoveAt(i);
                             down = true;
@@ -260,17 +260,17 @@ namespace Ralnetra.NexPad
                         }
                     }
                 }
-                ControlPaint.DrawButton(g, btn_right, down ? ButtonState.Pushed : ButtonState.Normal);
+                ControlPaint.DrawButton(g, btn_select, down ? ButtonState.Pushed : ButtonState.Normal);
                 if (down)
                 {
-                    btn_right.Offset(2, 2);
+                    btn_select.Offset(2, 2);
                 }
                 ControlPaint.DrawStringDisabled(g, "Select", SystemFonts.SmallCaptionFont,
-                    Control.DefaultForeColor, btn_right, StringFormat.GenericDefault);
+                    Control.DefaultForeColor, btn_select, StringFormat.GenericDefault);
             }
             if (touchData != null && hitTouchAction == TouchAction.None)
             {
-                if (btn_right.Contains(tp))
+                if (btn_select.Contains(tp))
                 {
                     hitTouchAction = TouchAction.BtnPad_Select;
                 }
@@ -278,10 +278,10 @@ namespace Ralnetra.NexPad
 
             // The centre hole is tested last and is not added to the region, so it is hit-tested
             // but not drawn.
-            Rectangle r3 = new Rectangle(pad_outX - pad_inW / 2, pad_outY - pad_inH / 2, pad_inW, pad_inH);
+            Rectangle btn_center = new Rectangle(pad_centerX - pad_inW / 2, pad_centerY - pad_inH / 2, pad_inW, pad_inH);
             if (hitTouchAction == TouchAction.None && touchData != null)
             {
-                if (r3.Contains(tp))
+                if (btn_center.Contains(tp))
                 {
                     hitTouchAction = TouchAction.BtnPad_Center;
                 }
@@ -340,9 +340,7 @@ namespace Ralnetra.NexPad
             }
             if (!s.IsEmpty && !p.IsEmpty)
             {
-                Point newLoc = p;
-                Rectangle r = new Rectangle(newLoc, new Size(Width, Height));
-                return NotifyAdjustFormBounds(r);
+                return NotifyAdjustFormBounds(new Rectangle(p, Size));
             }
             var scr = Screen.FromPoint(this.Location);
             var wa = scr.WorkingArea;
