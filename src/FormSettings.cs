@@ -48,20 +48,17 @@ namespace Ralnetra.NexPad
             InitializeComponent();
 
             //方向キーのコンボボックスの中身を設定する。
-            Array vkays = Enum.GetValues(typeof(System.Windows.Forms.Keys));
-            List<KeyData> kt_joyData = new List<KeyData>();
-            KeyData kd;
-            foreach (Keys key in vkays)
+            List<KeyData> keyDataList = new List<KeyData>();
+            foreach (Keys key in Enum.GetValues(typeof(Keys)))
             {
                 //BACKキーから0xFFまでのキーのアイテムのみ表示する
                 if (key >= Keys.Back && (int)key <= 0xFF)
                 {
-                    kd = new KeyData(key);
-                    kt_joyData.Add(kd);
+                    keyDataList.Add(new KeyData(key));
                 }
             }
             //アイテムをソートする
-            kt_joyData.Sort(delegate(KeyData kd1, KeyData kd2)
+            keyDataList.Sort(delegate(KeyData kd1, KeyData kd2)
             {
                 // The sort is ordinal on the enum name, so uppercase letters and digits sort
                 // before lowercase ones; for example "D0" comes before "F1".
@@ -70,67 +67,67 @@ namespace Ralnetra.NexPad
 
             // Each combo box gets its own array. Combo boxes that share one data source object
             // share one CurrencyManager, so they would all move to the same selected key together.
-            comboBoxJoyUp.DataSource = kt_joyData.ToArray();
+            comboBoxJoyUp.DataSource = keyDataList.ToArray();
             comboBoxJoyUp.DisplayMember = nameof(KeyData.Key);
             comboBoxJoyUp.ValueMember = nameof(KeyData.Value);
             // SelectedValue is the Keys value, and OnPropertyChanged writes each selection
             // straight into Settings. Cancel's Reload is what undoes it.
-            comboBoxJoyUp.DataBindings.Add(nameof(comboBoxJoyUp.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionUp), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoyUp.DataBindings.Add(nameof(comboBoxJoyUp.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionUp), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoyDown.DataSource = kt_joyData.ToArray();
+            comboBoxJoyDown.DataSource = keyDataList.ToArray();
             comboBoxJoyDown.DisplayMember = nameof(KeyData.Key);
             comboBoxJoyDown.ValueMember = nameof(KeyData.Value);
-            comboBoxJoyDown.DataBindings.Add(nameof(comboBoxJoyDown.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionDown), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoyDown.DataBindings.Add(nameof(comboBoxJoyDown.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionDown), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoyLeft.DataSource = kt_joyData.ToArray();
+            comboBoxJoyLeft.DataSource = keyDataList.ToArray();
             comboBoxJoyLeft.DisplayMember = nameof(KeyData.Key);
             comboBoxJoyLeft.ValueMember = nameof(KeyData.Value);
-            comboBoxJoyLeft.DataBindings.Add(nameof(comboBoxJoyLeft.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionLeft), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoyLeft.DataBindings.Add(nameof(comboBoxJoyLeft.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionLeft), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoyRight.DataSource = kt_joyData.ToArray();
+            comboBoxJoyRight.DataSource = keyDataList.ToArray();
             comboBoxJoyRight.DisplayMember = nameof(KeyData.Key);
             comboBoxJoyRight.ValueMember = nameof(KeyData.Value);
-            comboBoxJoyRight.DataBindings.Add(nameof(comboBoxJoyRight.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionRight), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoyRight.DataBindings.Add(nameof(comboBoxJoyRight.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionRight), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoySelect.DataSource = kt_joyData.ToArray();
+            comboBoxJoySelect.DataSource = keyDataList.ToArray();
             comboBoxJoySelect.DisplayMember = nameof(KeyData.Key);
             comboBoxJoySelect.ValueMember = nameof(KeyData.Value);
-            comboBoxJoySelect.DataBindings.Add(nameof(comboBoxJoySelect.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionSelect), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoySelect.DataBindings.Add(nameof(comboBoxJoySelect.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionSelect), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoyStart.DataSource = kt_joyData.ToArray();
+            comboBoxJoyStart.DataSource = keyDataList.ToArray();
             comboBoxJoyStart.DisplayMember = nameof(KeyData.Key);
             comboBoxJoyStart.ValueMember = nameof(KeyData.Value);
-            comboBoxJoyStart.DataBindings.Add(nameof(comboBoxJoyStart.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionStart), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoyStart.DataBindings.Add(nameof(comboBoxJoyStart.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionStart), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy1.DataSource = kt_joyData.ToArray();
+            comboBoxJoy1.DataSource = keyDataList.ToArray();
             comboBoxJoy1.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy1.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy1.DataBindings.Add(nameof(comboBoxJoy1.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton1), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy1.DataBindings.Add(nameof(comboBoxJoy1.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton1), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy2.DataSource = kt_joyData.ToArray();
+            comboBoxJoy2.DataSource = keyDataList.ToArray();
             comboBoxJoy2.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy2.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy2.DataBindings.Add(nameof(comboBoxJoy2.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton2), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy2.DataBindings.Add(nameof(comboBoxJoy2.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton2), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy3.DataSource = kt_joyData.ToArray();
+            comboBoxJoy3.DataSource = keyDataList.ToArray();
             comboBoxJoy3.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy3.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy3.DataBindings.Add(nameof(comboBoxJoy3.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton3), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy3.DataBindings.Add(nameof(comboBoxJoy3.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton3), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy4.DataSource = kt_joyData.ToArray();
+            comboBoxJoy4.DataSource = keyDataList.ToArray();
             comboBoxJoy4.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy4.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy4.DataBindings.Add(nameof(comboBoxJoy4.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton4), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy4.DataBindings.Add(nameof(comboBoxJoy4.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton4), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy5.DataSource = kt_joyData.ToArray();
+            comboBoxJoy5.DataSource = keyDataList.ToArray();
             comboBoxJoy5.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy5.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy5.DataBindings.Add(nameof(comboBoxJoy5.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton5), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy5.DataBindings.Add(nameof(comboBoxJoy5.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton5), true, DataSourceUpdateMode.OnPropertyChanged);
 
-            comboBoxJoy6.DataSource = kt_joyData.ToArray();
+            comboBoxJoy6.DataSource = keyDataList.ToArray();
             comboBoxJoy6.DisplayMember = nameof(KeyData.Key);
             comboBoxJoy6.ValueMember = nameof(KeyData.Value);
-            comboBoxJoy6.DataBindings.Add(nameof(comboBoxJoy6.SelectedValue), Properties.Settings.Default, nameof(Ralnetra.NexPad.Properties.Settings.Default.DirectionButton6), true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxJoy6.DataBindings.Add(nameof(comboBoxJoy6.SelectedValue), Properties.Settings.Default, nameof(Properties.Settings.Default.DirectionButton6), true, DataSourceUpdateMode.OnPropertyChanged);
 
             // In InitializeComponent each Value is assigned before its ValueChanged handler is
             // attached, so the read-only text boxes start empty. Calling each handler once here
