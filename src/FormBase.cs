@@ -168,7 +168,7 @@ namespace Ralnetra.NexPad
                 else
                 {
                     // The setting is a percentage, e.g. 80 gives 0.8.
-                    Opacity = Ralnetra.NexPad.Properties.Settings.Default.FormOpacity / 100.0;
+                    Opacity = Settings.Default.FormOpacity / 100.0;
                 }
             }
         }
